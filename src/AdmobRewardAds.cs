@@ -53,8 +53,7 @@ public class AdmobRewardAds : MonoBehaviour
         // Called when the ad click caused the user to leave the application.
         rewardBasedVideo.OnAdLeavingApplication += HandleRewardBasedVideoLeftApplication;
 
-        // Only one load is requested here; nothing in this class requests another after a video is
-        // shown or fails.
+        // The first load is requested here; each closed video requests the next one.
         this.RequestRewardBasedVideo();
     }
 
@@ -89,6 +88,7 @@ public class AdmobRewardAds : MonoBehaviour
     public void HandleRewardBasedVideoClosed(object sender, EventArgs args)
     {
         MonoBehaviour.print("HandleRewardBasedVideoClosed event received");
+        this.RequestRewardBasedVideo();
     }
 
     /// <summary>
