@@ -114,11 +114,8 @@ namespace UnityEngine
 
     public class RequireComponent : Attribute
     {
-        public Type type;
-
         public RequireComponent(Type type)
         {
-            this.type = type;
         }
     }
 
