@@ -26,7 +26,7 @@ public class AdmobRewardAds : MonoBehaviour
         else if (Inst != this)
         {
             // Destroy takes effect at frame end, so a duplicate still runs the rest of Start and
-            // subscribes its handlers to the shared RewardBasedVideoAd.Instance.
+            // subscribes its handlers to the shared RewardBasedVideoAd.Instance; OnDestroy removes them.
             Destroy(gameObject);
         }
 
@@ -36,7 +36,7 @@ public class AdmobRewardAds : MonoBehaviour
         MobileAds.Initialize(appId);
 
         // RewardBasedVideoAd.Instance is one shared object, so handlers added here stay attached
-        // for as long as it lives.
+        // until OnDestroy removes them.
         this.rewardBasedVideo = RewardBasedVideoAd.Instance;
         // Called when an ad request has successfully loaded.
         rewardBasedVideo.OnAdLoaded += HandleRewardBasedVideoLoaded;
@@ -55,6 +55,20 @@ public class AdmobRewardAds : MonoBehaviour
 
         // The first load is requested here; each closed video requests the next one.
         this.RequestRewardBasedVideo();
+    }
+
+    /// <summary>
+    /// Removes this component's handlers, so a reloaded scene's new instance does not reward twice.
+    /// </summary>
+    void OnDestroy()
+    {
+        RewardBasedVideoAd.Instance.OnAdLoaded -= HandleRewardBasedVideoLoaded;
+        RewardBasedVideoAd.Instance.OnAdFailedToLoad -= HandleRewardBasedVideoFailedToLoad;
+        RewardBasedVideoAd.Instance.OnAdOpening -= HandleRewardBasedVideoOpened;
+        RewardBasedVideoAd.Instance.OnAdStarted -= HandleRewardBasedVideoStarted;
+        RewardBasedVideoAd.Instance.OnAdRewarded -= HandleRewardBasedVideoRewarded;
+        RewardBasedVideoAd.Instance.OnAdClosed -= HandleRewardBasedVideoClosed;
+        RewardBasedVideoAd.Instance.OnAdLeavingApplication -= HandleRewardBasedVideoLeftApplication;
     }
 
     private void RequestRewardBasedVideo()
@@ -111,13 +125,18 @@ public class AdmobRewardAds : MonoBehaviour
     }
 
     /// <summary>
-    /// Does nothing when no video is loaded, so the player gets no feedback and no reward.
+    /// When no video is loaded, as after a failed load, requests one, so the player gets no reward
+    /// this time and the next call can show it.
     /// </summary>
     public void CallReward()
     {
         if (this.rewardBasedVideo.IsLoaded())
         {
             this.rewardBasedVideo.Show();
+        }
+        else
+        {
+            this.RequestRewardBasedVideo();
         }
     }
 }

@@ -86,8 +86,12 @@ public class Ads : MonoBehaviour
     // Interstial
     public void RequestInterstitial()
     {
-        // Each request replaces the previous InterstitialAd, so it has to be called again after
-        // every show before the next ShowInterstitial.
+        // Each request destroys and replaces the previous InterstitialAd, so it has to be called
+        // again after every show before the next ShowInterstitial.
+        if (interstial != null)
+        {
+            interstial.Destroy();
+        }
         interstial = new InterstitialAd(admobAdsId);
 
         AdRequest request = new AdRequest.Builder().Build();
@@ -108,6 +112,10 @@ public class Ads : MonoBehaviour
     // Extra Interstial
     public void RequestExtraInterstitial()
     {
+        if (extraInterstitial != null)
+        {
+            extraInterstitial.Destroy();
+        }
         extraInterstitial = new InterstitialAd(admobExtraAdsId);
 
         AdRequest request = new AdRequest.Builder().Build();

@@ -1,5 +1,5 @@
 // Stand-in for the Google Mobile Ads plugin (GoogleMobileAds.Api): no ad service is reached. An ad
-// loads at once, and showing one writes what is shown.
+// loads at once, unless a rewarded video is set to fail, and showing one writes what is shown.
 using System;
 
 namespace GoogleMobileAds.Api
@@ -84,6 +84,11 @@ namespace GoogleMobileAds.Api
             Console.WriteLine("Interstitial " + adUnitId + " shown");
             loaded = false;
         }
+
+        public void Destroy()
+        {
+            loaded = false;
+        }
     }
 
     public class AdFailedToLoadEventArgs : EventArgs
@@ -105,6 +110,11 @@ namespace GoogleMobileAds.Api
         public static RewardBasedVideoAd Instance = new RewardBasedVideoAd();
         private bool loaded;
 
+        /// <summary>
+        /// When set, each load fails with this message, as with no fill or no network.
+        /// </summary>
+        public string loadError;
+
         public event EventHandler<EventArgs> OnAdLoaded;
         public event EventHandler<AdFailedToLoadEventArgs> OnAdFailedToLoad;
         public event EventHandler<EventArgs> OnAdOpening;
@@ -115,8 +125,15 @@ namespace GoogleMobileAds.Api
 
         public void LoadAd(AdRequest request, string adUnitId)
         {
-            loaded = true;
-            OnAdLoaded?.Invoke(this, EventArgs.Empty);
+            loaded = loadError == null;
+            if (loaded)
+            {
+                OnAdLoaded?.Invoke(this, EventArgs.Empty);
+            }
+            else
+            {
+                OnAdFailedToLoad?.Invoke(this, new AdFailedToLoadEventArgs { Message = loadError });
+            }
         }
 
         public bool IsLoaded()

@@ -11,8 +11,15 @@ namespace UnityEngine
     {
         public string name;
 
+        /// <summary>
+        /// Runs OnDestroy on a destroyed object's components at once; there is no frame end to wait for.
+        /// </summary>
         public static void Destroy(Object obj)
         {
+            if (obj is GameObject gameObject)
+            {
+                gameObject.SendMessage("OnDestroy");
+            }
         }
 
         public static void DontDestroyOnLoad(Object target)

@@ -73,6 +73,17 @@ public class JobTests
     [Fact]
     public void RewardedVideoAlternatesProvidersAndAddsTime()
     {
+        // A reloaded scene whose first AdMob load fails: the new instance must not add its handlers
+        // to the old one's, and asking for a reward must request another video.
+        GoogleMobileAds.Api.RewardBasedVideoAd.Instance.loadError = "No fill";
+        Output(() =>
+        {
+            UnityEngine.Object.Destroy(AdmobRewardAds.Inst.gameObject);
+            new UnityEngine.GameObject("AdmobRewardAds").AddComponent<AdmobRewardAds>().gameObject.SendMessage("Start");
+        });
+        GoogleMobileAds.Api.RewardBasedVideoAd.Instance.loadError = null;
+        Common.SetInt(Common.KEY_REWARD_COUNT, 1);
+        Assert.DoesNotContain("Rewarded", Output(Common.CallReward));
         Common.SetInt(Common.KEY_REWARD_COUNT, 0);
         int time = GameController.Inst.timeLeft;
         for (int count = 1; count <= 4; count++)
