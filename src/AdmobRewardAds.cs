@@ -30,10 +30,8 @@ public class AdmobRewardAds : MonoBehaviour
             Destroy(gameObject);
         }
 
-        string appId = androidAppId;
-
         // Initialize the Google Mobile Ads SDK.
-        MobileAds.Initialize(appId);
+        MobileAds.Initialize(androidAppId);
 
         // RewardBasedVideoAd.Instance is one shared object, so handlers added here stay attached
         // until OnDestroy removes them.
@@ -73,10 +71,8 @@ public class AdmobRewardAds : MonoBehaviour
 
     private void RequestRewardBasedVideo()
     {
-        string adUnitId = androidAdUnitId;
-
         // Load the rewarded video ad with the request.
-        this.rewardBasedVideo.LoadAd(new AdRequest.Builder().Build(), adUnitId);
+        this.rewardBasedVideo.LoadAd(new AdRequest.Builder().Build(), androidAdUnitId);
     }
 
     public void HandleRewardBasedVideoLoaded(object sender, EventArgs args)
