@@ -3,14 +3,14 @@ using System.IO;
 using Xunit;
 
 /// <summary>
-/// One test a job, through the scene that the example builds. The singletons are static, so the
-/// scene is built once, and the tests of this one class do not run in parallel.
+/// What the scripts do, tried through the scene that the example builds. The singletons are static,
+/// so the scene is built once, and the tests of this one class do not run in parallel.
 /// </summary>
-public class JobTests
+public class SceneTests
 {
     static string start;
 
-    static JobTests()
+    static SceneTests()
     {
         start = Output(Program.BuildScene);
     }
